@@ -1,0 +1,46 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace WeatherCN_Phone.Infrastructure
+{
+    /// <summary>
+    /// Two layers are equal when their keys are equal, whatever their elements, and the hash uses
+    /// the key too; a null key throws in both.
+    /// </summary>
+    public class GroupingLayer<TKey, TElement> : IGrouping<TKey, TElement>
+    {
+        private readonly IGrouping<TKey, TElement> grouping;
+
+        public GroupingLayer(IGrouping<TKey, TElement> unit)
+        {
+            grouping = unit;
+        }
+
+        public TKey Key
+        {
+            get { return grouping.Key; }
+        }
+
+        public IEnumerator<TElement> GetEnumerator()
+        {
+            return grouping.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return grouping.GetEnumerator();
+        }
+
+        public override bool Equals(object obj)
+        {
+            GroupingLayer<TKey, TElement> structure = obj as GroupingLayer<TKey, TElement>;
+            return structure != null ? Key.Equals(structure.Key) : false;
+        }
+
+        public override int GetHashCode()
+        {
+            return Key.GetHashCode();
+        }
+    }
+}
