@@ -246,6 +246,7 @@ namespace WeatherCN_Phone
             // First stage of detection: the body of this response is passed to the weather
             // service, whose answer names the local city.
             HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create("http://fw.qq.com:80/ipaddress");
+            req.AllowReadStreamBuffering = true;
             RequestState rs = new RequestState();
             rs.request = req;
             req.BeginGetResponse(new AsyncCallback(RespCallback), rs);

@@ -29,7 +29,7 @@ namespace WeatherCN_Phone.WeatherCNData {
         
         private System.Threading.SendOrPostCallback onCloseCompletedDelegate;
         
-        public DataSoapClient() {
+        public DataSoapClient() : base(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress("http://localhost:8080/Data.asmx")) {
         }
         
         public DataSoapClient(string endpointConfigurationName) : 

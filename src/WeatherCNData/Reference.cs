@@ -690,6 +690,21 @@ namespace WeatherCN_Phone.WeatherCNData {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://DalmeBex.com/WeatherCN", ConfigurationName="WeatherCNData.DataSoap")]
+    public interface DataSoap {
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://DalmeBex.com/WeatherCN/GetWeatherInfoByCityID", ReplyAction="*")]
+        System.IAsyncResult BeginGetWeatherInfoByCityID(WeatherCN_Phone.WeatherCNData.GetWeatherInfoByCityIDRequest request, System.AsyncCallback callback, object asyncState);
+        
+        WeatherCN_Phone.WeatherCNData.GetWeatherInfoByCityIDResponse EndGetWeatherInfoByCityID(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://DalmeBex.com/WeatherCN/GetLocalCityName", ReplyAction="*")]
+        System.IAsyncResult BeginGetLocalCityName(WeatherCN_Phone.WeatherCNData.GetLocalCityNameRequest request, System.AsyncCallback callback, object asyncState);
+        
+        WeatherCN_Phone.WeatherCNData.GetLocalCityNameResponse EndGetLocalCityName(System.IAsyncResult result);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
@@ -703,6 +718,19 @@ namespace WeatherCN_Phone.WeatherCNData {
         
         public GetWeatherInfoByCityIDRequest(WeatherCN_Phone.WeatherCNData.GetWeatherInfoByCityIDRequestBody Body) {
             this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://DalmeBex.com/WeatherCN")]
+    public class GetWeatherInfoByCityIDRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string aCityID;
+        
+        public GetWeatherInfoByCityIDRequestBody() {
         }
     }
     
@@ -723,6 +751,19 @@ namespace WeatherCN_Phone.WeatherCNData {
         }
     }
     
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://DalmeBex.com/WeatherCN")]
+    public class GetWeatherInfoByCityIDResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public WeatherCN_Phone.WeatherCNData.WeatherInfo_Converted GetWeatherInfoByCityIDResult;
+        
+        public GetWeatherInfoByCityIDResponseBody() {
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -740,6 +781,19 @@ namespace WeatherCN_Phone.WeatherCNData {
         }
     }
     
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://DalmeBex.com/WeatherCN")]
+    public class GetLocalCityNameRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string aStreamParam;
+        
+        public GetLocalCityNameRequestBody() {
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -754,6 +808,19 @@ namespace WeatherCN_Phone.WeatherCNData {
         
         public GetLocalCityNameResponse(WeatherCN_Phone.WeatherCNData.GetLocalCityNameResponseBody Body) {
             this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://DalmeBex.com/WeatherCN")]
+    public class GetLocalCityNameResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string GetLocalCityNameResult;
+        
+        public GetLocalCityNameResponseBody() {
         }
     }
     
