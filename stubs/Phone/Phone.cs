@@ -116,6 +116,7 @@ namespace PhoneStandIn
                 return;
             }
             DateConverter dates = new DateConverter();
+            WeatherIconConverter icons = new WeatherIconConverter();
             for (int day = 1; day <= 7; day++)
             {
                 string date = (string)dates.Convert(weather.date_y, typeof(string), (day - 1).ToString(), CultureInfo.CurrentCulture);
@@ -123,7 +124,8 @@ namespace PhoneStandIn
                     .Select(field => string.Join(" / ", new[] { day + "1", day + "2" }
                         .Select(part => typeof(WeatherInfo_Converted).GetProperty(field + part))
                         .Where(property => property != null)
-                        .Select(property => (string)property.GetValue(weather))))
+                        .Select(property => (string)property.GetValue(weather))
+                        .Select(value => field == "img_title" ? value + " " + icons.Convert(value, typeof(string), null, CultureInfo.CurrentCulture) : value)))
                     .ToArray();
                 Console.WriteLine("  " + date + ": " + string.Join(", ", values));
             }
