@@ -222,7 +222,7 @@ namespace WeatherCN_Phone.Infrastructure
                     {
                         XDocument doc = XDocument.Load(stream);
                         stream.Dispose();
-                        foreach (XElement ele in doc.Element("config").Elements("Favorite").Nodes())
+                        foreach (XElement ele in new List<XNode>(doc.Element("config").Elements("Favorite").Nodes()))
                         {
                             if (ele.Attribute("CityID").Value == aCityID)
                             {

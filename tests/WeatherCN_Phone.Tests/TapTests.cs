@@ -91,6 +91,18 @@ namespace WeatherCN_Phone.Tests
         }
 
         [Fact]
+        public void DelFavRemovesACityAddedTwice()
+        {
+            Opened.Tap("AddFavCommand 101020100");
+            Opened.Tap("AddFavCommand 101020100");
+
+            Opened.Tap("MenuItem_DelFavClick 101020100");
+
+            Assert.Empty(App.ViewModel.FavoriteItemList);
+            Assert.Empty(Opened.StoredConfig().Element("Favorite").Elements());
+        }
+
+        [Fact]
         public void SetThemeStoresItAndTheStatusTextsFollow()
         {
             List<string> announced = new List<string>();
