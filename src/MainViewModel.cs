@@ -256,34 +256,56 @@ namespace WeatherCN_Phone
             // State of request is asynchronous.
             RequestState myRequestState = (RequestState)asynchronousResult.AsyncState;
             HttpWebRequest myHttpWebRequest2 = myRequestState.request;
-            myRequestState.response = (HttpWebResponse)myHttpWebRequest2.EndGetResponse(asynchronousResult);
+            try
+            {
+                myRequestState.response = (HttpWebResponse)myHttpWebRequest2.EndGetResponse(asynchronousResult);
+            }
+            catch (WebException ex)
+            {
+                // This callback runs off the UI thread, so the message is shown through the
+                // dispatcher.
+                Deployment.Current.Dispatcher.BeginInvoke(() => MessageBox.Show(ex.Message));
+                return;
+            }
             Stream responseStream = myRequestState.response.GetResponseStream();
 
             byte[] bytes = new byte[responseStream.Length];
             responseStream.Read(bytes, 0, bytes.Length);
+            myRequestState.response.Close();
             // The service method takes a string, so the raw body bytes are sent as base64 text.
             string base64 = Convert.ToBase64String(bytes);
 
             DataSoapClient wc = new DataSoapClient();
 
             wc.GetLocalCityNameCompleted += new EventHandler<GetLocalCityNameCompletedEventArgs>(wc_GetLocalCityNameCompleted);
-            wc.GetLocalCityNameAsync(base64);
+            // Started on the UI thread, so that the completion handlers, which change the bound
+            // WeatherInfo, run there too.
+            Deployment.Current.Dispatcher.BeginInvoke(() => wc.GetLocalCityNameAsync(base64));
         }
         private static void wc_GetLocalCityNameCompleted(object sender, GetLocalCityNameCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             // Only the city field of the current record changes; the WeatherInfo setter is not
             // used here.
             App.ViewModel.WeatherInfo.city = e.Result;
-            // Looks up the city ID by exact name. First() needs a ListCity entry whose CityName
-            // equals the returned name.
+            // Looks up the city ID by exact name; a name that no ListCity entry has gets no
+            // weather.
             var cityidquery = from p in App.ViewModel.ListCity
                               where (p.CityName == e.Result)
                               select p.CityID;
-            App.ViewModel.GetWeatherInfoByCityID(cityidquery.First());
+            if (cityidquery.Any())
+            {
+                App.ViewModel.GetWeatherInfoByCityID(cityidquery.First());
+            }
         }
         private void GetWeatherInfoByCityID(string aCityID)
         {
-            // A new client per call. The completion handler replaces WeatherInfo with the result.
+            // A new client per call. The completion handler replaces WeatherInfo with the result,
+            // or shows the error and keeps the record shown so far.
             DataSoapClient wc = new DataSoapClient();
 
             wc.GetWeatherInfoByCityIDCompleted += new EventHandler<GetWeatherInfoByCityIDCompletedEventArgs>(wc_GetWeatherInfoByCityIDCompleted);
@@ -294,6 +316,11 @@ namespace WeatherCN_Phone
         {
             // Assigning a new record raises the WeatherInfo change, unlike the city update in the
             // detection handler.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             WeatherInfo = e.Result;
         }
 

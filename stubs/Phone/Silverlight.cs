@@ -1,5 +1,6 @@
 // Stand-in for the parts of Silverlight for Windows Phone (System.Windows) that the app calls:
-// resources are the files under the program's folder, and a message box writes its text.
+// resources are the files under the program's folder, a message box writes its text, and the
+// dispatcher, which has no UI thread to queue for, runs an action at once.
 using System;
 using System.Globalization;
 using System.IO;
@@ -31,6 +32,24 @@ namespace System.Windows
     }
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
+
+    public class Deployment
+    {
+        public static readonly Deployment Current = new Deployment();
+
+        public Threading.Dispatcher Dispatcher { get; } = new Threading.Dispatcher();
+    }
+}
+
+namespace System.Windows.Threading
+{
+    public class Dispatcher
+    {
+        public void BeginInvoke(Action a)
+        {
+            a();
+        }
+    }
 }
 
 namespace System.Windows.Resources

@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Threading;
 using System.Xml.Linq;
 using WeatherCN_Phone.WeatherCNData;
@@ -54,6 +55,37 @@ namespace WeatherCN_Phone.Tests
                 Thread.Sleep(50);
             }
             throw new TimeoutException("no weather for " + cityID);
+        }
+
+        /// <summary>
+        /// Runs the action and waits for the message box that it leads to (the phone stand-in
+        /// writes its text); with the weather service reached through the given proxy, if named.
+        /// </summary>
+        public static string ShownMessage(string serviceProxy, Action action)
+        {
+            TextWriter console = Console.Out;
+            IWebProxy proxy = HttpClient.DefaultProxy;
+            StringWriter shown = new StringWriter();
+            Console.SetOut(shown);
+            if (serviceProxy != null)
+            {
+                HttpClient.DefaultProxy = new WebProxy(serviceProxy);
+            }
+            try
+            {
+                action();
+                Stopwatch waited = Stopwatch.StartNew();
+                while (shown.ToString() == string.Empty && waited.Elapsed < TimeSpan.FromSeconds(30))
+                {
+                    Thread.Sleep(50);
+                }
+                return shown.ToString();
+            }
+            finally
+            {
+                Console.SetOut(console);
+                HttpClient.DefaultProxy = proxy;
+            }
         }
 
         public static void Tap(string line)

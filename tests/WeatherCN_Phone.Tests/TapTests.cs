@@ -35,6 +35,17 @@ namespace WeatherCN_Phone.Tests
         }
 
         [Fact]
+        public void WeatherMenuItemShowsAServiceFailureAndKeepsLoading()
+        {
+            Assert.NotNull(Opened.Page);
+
+            string shown = Opened.ShownMessage(StartTests.ClosedAddress, () => Opened.Tap("MenuItem_GetWeatherInfoClick 101190101"));
+
+            Assert.Contains("refused", shown);
+            Assert.Equal("Loading", App.ViewModel.WeatherInfo.city);
+        }
+
+        [Fact]
         public void AddFavStoresTheCityNamedFromTheCityList()
         {
             Opened.Tap("AddFavCommand 101020100");
