@@ -34,7 +34,7 @@ namespace WeatherCN_Phone.Infrastructure
                 {
                     if (reader.Name == "Icon" && reader.GetAttribute("Weather") == WeatherName)
                     {
-                        retRes = reader.ReadInnerXml(); ;
+                        retRes = reader.ReadInnerXml();
                     }
                 }
             }
