@@ -232,10 +232,9 @@ namespace WeatherCN_Phone
             ListCity = CityIDMappingProcessor.GetCityIDMappingList();
             // Deferred query: every enumeration of LongListItems groups ListCity by Scope again,
             // with groups in the order each Scope first appears.
-            IEnumerable<GroupingLayer<string, CityIDMapping>> query = from cit in ListCity
-                                                                      group cit by cit.Scope into c
-                                                                      select new GroupingLayer<string, CityIDMapping>(c);
-            LongListItems = query;
+            LongListItems = from cit in ListCity
+                            group cit by cit.Scope into c
+                            select new GroupingLayer<string, CityIDMapping>(c);
             // True once setup is done, though the weather for the detected city may still be
             // pending.
             IsDataLoaded = true;
@@ -255,10 +254,9 @@ namespace WeatherCN_Phone
         {
             // State of request is asynchronous.
             RequestState myRequestState = (RequestState)asynchronousResult.AsyncState;
-            HttpWebRequest myHttpWebRequest2 = myRequestState.request;
             try
             {
-                myRequestState.response = (HttpWebResponse)myHttpWebRequest2.EndGetResponse(asynchronousResult);
+                myRequestState.response = (HttpWebResponse)myRequestState.request.EndGetResponse(asynchronousResult);
             }
             catch (WebException ex)
             {
