@@ -152,7 +152,7 @@ namespace WeatherCN_Phone
             }
         }
 
-        #region new <--
+        #region Commands
 
         /// <summary>
         /// Each command is built on first read and then cached. All of them use CanExecute, which
@@ -387,7 +387,7 @@ namespace WeatherCN_Phone
             return true;
         }
 
-        #endregion <-- new// 
+        #endregion
 
         private void InitialThemeList()
         {
