@@ -12,9 +12,9 @@ namespace WeatherCN_Phone.Infrastructure
     {
         private readonly IGrouping<TKey, TElement> grouping;
 
-        public GroupingLayer(IGrouping<TKey, TElement> unit)
+        public GroupingLayer(IGrouping<TKey, TElement> group)
         {
-            grouping = unit;
+            grouping = group;
         }
 
         public TKey Key
@@ -34,8 +34,8 @@ namespace WeatherCN_Phone.Infrastructure
 
         public override bool Equals(object obj)
         {
-            GroupingLayer<TKey, TElement> structure = obj as GroupingLayer<TKey, TElement>;
-            return structure != null ? Key.Equals(structure.Key) : false;
+            GroupingLayer<TKey, TElement> other = obj as GroupingLayer<TKey, TElement>;
+            return other != null ? Key.Equals(other.Key) : false;
         }
 
         public override int GetHashCode()
